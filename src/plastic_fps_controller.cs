@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class plastic_fps_controller : MonoBehaviour
 {
+    public float speed, mouseSensitivity;
+    private bool _isCursorLocked;
+    private float _cameraPitch, _cameraYaw;
+
     public plastic_fps_controller()
     {
         speed = 5f;
