@@ -50,7 +50,7 @@ public static class Input
 
     public static bool GetKey(KeyCode key) => held.Contains(key);
 
-    public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !heldBefore.Contains(key);
+    public static bool GetKeyDown(KeyCode key) => GetKey(key) && !heldBefore.Contains(key);
 
     public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
 
